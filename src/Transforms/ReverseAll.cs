@@ -27,9 +27,8 @@ namespace AlteString.Transforms
 				Out += Lines[I] + Environment.NewLine;
 			}
 
-			// Drops the newline added after the last line, assuming Environment.NewLine is two
-			// characters; empty input returns empty.
-			Out = Out.Substring(0, Out.Length - 2);
+			// Drops the newline added after the last line; empty input returns empty.
+			Out = Out.Substring(0, Out.Length - Environment.NewLine.Length);
 
 			return Out;
 		}
