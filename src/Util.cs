@@ -14,7 +14,7 @@ namespace AlteString {
     public static string[] SplitWords(string Text) {
       Regex Word = new Regex(@"\s+");
       Regex NonWord = new Regex(@"\S+");
-      string[] Words = Word.Split(Text);
+      string[] Words = Word.Split(Text.TrimStart());
       string[] NonWords = NonWord.Split(Text);
       ArrayList Splits = new ArrayList();
       for(int i = 0; i < Math.Max(Words.Length, NonWords.Length); i++) {
