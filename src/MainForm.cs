@@ -480,6 +480,7 @@ namespace AlteString {
     private void cmiAbout_Click(object sender, System.EventArgs e) {
       AboutForm fmAbout = new AboutForm();
       fmAbout.ShowDialog(this);
+      fmAbout.Dispose();
     }
 
     private void cmiInstructions_Click(object sender, System.EventArgs e) {

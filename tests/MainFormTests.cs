@@ -95,6 +95,7 @@ namespace AlteString.Tests {
       string Out = Run(0, 0, 100, Text);
       Assert.Equal(Text.ToLower(), Out.ToLower());
       Assert.Equal(Text.ToUpper(), Out.ToUpper());
+      Assert.Contains("A", Enumerable.Range(0, 100).Select(I => Run(0, 0, 50, "a")));
     }
 
     [Fact]

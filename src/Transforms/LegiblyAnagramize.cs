@@ -10,7 +10,7 @@ namespace AlteString.Transforms
 			float Ratio = (float)Intensity / (float)(MaxIntensity - MinIntensity + 1);
 			string Output = "";
 			char[] Word;
-			Random Rand;
+			Random Rand = new Random();
 		
 			foreach(string S in Words)
 			{
@@ -19,7 +19,6 @@ namespace AlteString.Transforms
 				if( S.Length >= 3 )
 				{
 					Word = S.Substring(1, S.Length - 2).ToCharArray();
-					Rand = new Random();
 					
 					for(int I = 0; I < Word.Length; I++)
 					{

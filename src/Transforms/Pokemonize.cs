@@ -7,7 +7,7 @@ namespace AlteString.Transforms
 		public string Transform(string Text, int Intensity)
 		{
 			Random RandIntensity = new Random();
-			Random Rand = new Random();
+			Random Rand = new Random(RandIntensity.Next());
 			string Out = "";
 			char Ch;
 			
