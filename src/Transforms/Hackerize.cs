@@ -11,14 +11,12 @@ namespace AlteString.Transforms
 		{
 			string Out = "";
 			Random Rand = new Random();
-			char Ch;
 			string ChStr;
 
 			foreach(char C in Text)
 			{
-				Ch = C;
 				// Upper-cased so lower-case letters hit the same upper-case keys.
-				ChStr = Ch.ToString().ToUpper();
+				ChStr = C.ToString().ToUpper();
 				// Next(0, 100) gives 0 to 99, so each mapped letter is swapped with chance
 				// Intensity/100, and 100 swaps them all.
 				if( Dictionary.ContainsKey(ChStr) && Rand.Next(MinIntensity - 1, MaxIntensity) < Intensity )
@@ -27,7 +25,7 @@ namespace AlteString.Transforms
 				}
 				else
 				{
-					Out += Ch;
+					Out += C;
 				}
 			}
 			return Out;

@@ -9,21 +9,19 @@ namespace AlteString.Transforms
 			Random RandIntensity = new Random();
 			Random Rand = new Random(RandIntensity.Next());
 			string Out = "";
-			char Ch;
 			
 			foreach(char C in Text)
 			{
-				Ch = C;
 				// Each character is picked with chance Intensity/100, as in Hackerize.
 				if( RandIntensity.Next(MinIntensity - 1, MaxIntensity) < Intensity )
 				{
 					// A picked character gets lower or upper case at even odds, so it may keep its
 					// case.
-					Out += Rand.Next(0,2) == 0 ? Ch.ToString().ToLower() : Ch.ToString().ToUpper();
+					Out += Rand.Next(0,2) == 0 ? C.ToString().ToLower() : C.ToString().ToUpper();
 					continue;
 				}
 
-				Out += Ch;
+				Out += C;
 			}
 			return Out;
 		}

@@ -5,22 +5,19 @@ namespace AlteString.Transforms
 		public string Transform(string Text, int Intensity)
 		{
 			string Output = "";
-			char Ch;
 			int O,PM;
             
 
 			foreach(char C in Text)
 			{
-				Ch = C;
-				
 				O = -1;
-				if (Ch >= 'a' && Ch <= 'z')
+				if (C >= 'a' && C <= 'z')
 				{
-					O = Ch - 'a';
+					O = C - 'a';
 				}
-				else if (Ch >= 'A' && Ch <= 'Z')
+				else if (C >= 'A' && C <= 'Z')
 				{
-					O = Ch - 'A';
+					O = C - 'A';
 				}
 
 				if (O >= 0)
@@ -34,7 +31,7 @@ namespace AlteString.Transforms
 					// Characters outside ASCII A-Z and a-z are left as they are.
 					PM = 0;
 				}
-				Output += (char)(Ch + PM);
+				Output += (char)(C + PM);
 			}
 			
 			return Output;
