@@ -5,33 +5,33 @@ namespace AlteString.Transforms
 		public string Transform(string Text, int Intensity)
 		{
 			string Output = "";
-			int O,PM;
+			int Offset, Shift;
             
 
 			foreach(char C in Text)
 			{
-				O = -1;
+				Offset = -1;
 				if (C >= 'a' && C <= 'z')
 				{
-					O = C - 'a';
+					Offset = C - 'a';
 				}
 				else if (C >= 'A' && C <= 'Z')
 				{
-					O = C - 'A';
+					Offset = C - 'A';
 				}
 
-				if (O >= 0)
+				if (Offset >= 0)
 				{
 					// Offsets 0-12 move forward 13 and 13-25 back 13, so 'a' becomes 'n', 'n'
 					// becomes 'a', and applying twice restores text.
-					PM = O < 13 ? 13 : -13;	
+					Shift = Offset < 13 ? 13 : -13;	
 				}
 				else
 				{
 					// Characters outside ASCII A-Z and a-z are left as they are.
-					PM = 0;
+					Shift = 0;
 				}
-				Output += (char)(C + PM);
+				Output += (char)(C + Shift);
 			}
 			
 			return Output;
