@@ -447,7 +447,7 @@ namespace AlteString {
       // This aims for about one tick per 20 pixels. For example, a range of 0 to 100 on a width of
       // 304 gives 101 / 15.2 = 6.6, so every 7th value gets a tick. Rounding up keeps the
       // frequency at least 1.
-      tbIntensity.TickFrequency = (int) Math.Ceiling((tbIntensity.Maximum - tbIntensity.Minimum + 1) / ((double) tbIntensity.Width / 20.0));
+      tbIntensity.TickFrequency = (int) Math.Ceiling((tbIntensity.Maximum - tbIntensity.Minimum + 1) / (tbIntensity.Width / 20.0));
     }
 
     private void MainForm_Resize(object sender, System.EventArgs e) {

@@ -11,7 +11,7 @@ namespace AlteString.Transforms
 			Out = "";
 			
 			// Intensity 50 gives Ratio 0.5.
-			float Ratio = (float)Intensity / (float)(MaxIntensity - MinIntensity + 1);
+			float Ratio = (float)Intensity / (MaxIntensity - MinIntensity + 1);
 
 			foreach(string Word in Words)
 			{
@@ -24,7 +24,7 @@ namespace AlteString.Transforms
 						{
 							// Upper-cases the tail of each word, substituted symbols included:
 							// length 4 at Ratio 0.5 raises only I=3 (1 - 0.75 = 0.25).
-							Out += 1.0f - (float)I / (float)Word.Length < Ratio ? Word[I].ToString().ToUpper() : Word[I].ToString();
+							Out += 1.0f - (float)I / Word.Length < Ratio ? Word[I].ToString().ToUpper() : Word[I].ToString();
 						}
 					}
 				}

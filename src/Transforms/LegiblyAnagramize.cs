@@ -7,7 +7,7 @@ namespace AlteString.Transforms
 		public string Transform(string Text, int Intensity)
 		{
 			string[] Words = Util.SplitWords(Text);
-			float Ratio = (float)Intensity / (float)(MaxIntensity - MinIntensity + 1);
+			float Ratio = (float)Intensity / (MaxIntensity - MinIntensity + 1);
 			string Output = "";
 			char[] Word;
 			Random Rand = new Random();
